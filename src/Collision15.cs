@@ -36,7 +36,7 @@ public class Collision15 : MonoBehaviour
             Debug.Log("changed"); 
             // Switches movement mode. Both components must be on this object.
             gameObject.GetComponent<Player15Move2>().enabled = true; 
-            gameObject.GetComponent<Player15Move>().enabled = false;
+            gameObject.GetComponent<PlayerMovement>().enabled = false;
 
         }
 
