@@ -77,6 +77,11 @@ namespace UnityEngine
 			return components.OfType<T>().FirstOrDefault();
 		}
 
+		public T[] GetComponents<T>()
+		{
+			return components.OfType<T>().ToArray();
+		}
+
 		/// <summary>Calls the method on every script of this object, as the physics engine's messages do.</summary>
 		public void SendMessage(string methodName, object value)
 		{
