@@ -27,8 +27,6 @@ namespace UnityEngine
 				foreach (Component c in go.components)
 					c.destroyed = true;
 			}
-			else if (obj is Component component)
-				component.gameObject.components.Remove(component);
 		}
 
 		public static void DontDestroyOnLoad(Object target)
