@@ -13,7 +13,7 @@ public class ObstacleMovement : MonoBehaviour
 
     void Update()
     {
-        obs.velocity = new Vector2(movingSpeed, obs.velocity.x);
+        obs.velocity = new Vector2(obs.velocity.x, movingSpeed);
         // Only one of the two movers should be enabled at a time.
         if (obs.transform.position.y >= 2)
         {

@@ -12,7 +12,7 @@ public class ObstacleMovement2 : MonoBehaviour
 
     void Update()
     {
-        obst.velocity = new Vector2(movingSpeed1, obst.velocity.x);
+        obst.velocity = new Vector2(obst.velocity.x, movingSpeed1);
         // The -6 and 2 thresholds together set the travel range of the obstacle.
         if (obst.transform.position.y <= -6)
         {

@@ -60,7 +60,7 @@ public class PlayerMovement10 : MonoBehaviour
 			Destroy(fireObs1);
 		}
 
-		if (transform.position.x >= 130)
+		if (transform.position.x >= 130 && fireObs2 != null)
 		{
 			fireObs2.GetComponent<Rigidbody2D>().isKinematic = false;
 			// fireObs2 falls from x 130 and is removed 0.7 seconds later.

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -63,10 +62,7 @@ public class SoundTests
 	[Fact]
 	public void The_audio_manager_of_a_later_scene_destroys_itself_and_the_music_starts_once()
 	{
-		TextWriter console = Console.Out;
-		StringWriter written = new StringWriter();
-		Console.SetOut(written);
-		try
+		string written = Written(() =>
 		{
 			GameObject player = Load("Level 15");
 			Frames(1);
@@ -80,12 +76,8 @@ public class SoundTests
 			Assert.Contains(first.gameObject, Engine.Objects);
 			Assert.DoesNotContain(later.gameObject, Engine.Objects);
 			Assert.All(later.sounds, sound => Assert.Null(sound.source));
-		}
-		finally
-		{
-			Console.SetOut(console);
-		}
-		Assert.Single(written.ToString().Split('\n'), line => line.Contains("BackgroundMusic"));
+		});
+		Assert.Single(written.Split('\n'), line => line.Contains("BackgroundMusic"));
 	}
 
 	[Fact]
@@ -169,9 +161,11 @@ public class ObstacleTests
 		Until(() => !up.enabled);
 		Assert.True(down.enabled);
 		Assert.InRange(moving.transform.position.y, 2f, 2.3f);
+		Assert.Equal(0f, moving.transform.position.x);
 		Until(() => up.enabled);
 		Assert.False(down.enabled);
 		Assert.InRange(moving.transform.position.y, -6.3f, -6f);
+		Assert.Equal(0f, moving.transform.position.x);
 	}
 
 	[Fact]
@@ -184,5 +178,6 @@ public class ObstacleTests
 		Until(() => !moveDown.activeSelf);
 		Assert.True(moveUp.activeSelf);
 		Assert.InRange(moveDown.transform.position.y, -6.3f, -6f);
+		Assert.Equal(0f, moveDown.transform.position.x);
 	}
 }

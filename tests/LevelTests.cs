@@ -82,6 +82,7 @@ public class LevelTests
 		Assert.Contains(level.fireObs2, Engine.Objects);
 		Frames(6);
 		Assert.DoesNotContain(level.fireObs2, Engine.Objects);
+		Assert.Empty(Written(() => Frames(5)));
 	}
 
 	[Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -47,6 +48,23 @@ static class Play
 	{
 		Until(reached);
 		Engine.Frame();
+	}
+
+	/// <summary>What the engine and the scripts write while the action runs.</summary>
+	public static string Written(Action action)
+	{
+		TextWriter console = Console.Out;
+		StringWriter written = new StringWriter();
+		Console.SetOut(written);
+		try
+		{
+			action();
+		}
+		finally
+		{
+			Console.SetOut(console);
+		}
+		return written.ToString();
 	}
 
 	public static AudioSource Sound(string name)

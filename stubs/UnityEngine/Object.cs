@@ -10,6 +10,27 @@ namespace UnityEngine
 		public string name;
 		internal bool destroyed;
 
+		/// <summary>A destroyed object equals null, as in the engine.</summary>
+		public static bool operator ==(Object a, Object b)
+		{
+			return ReferenceEquals(a, b) || (a is null || a.destroyed) && (b is null || b.destroyed);
+		}
+
+		public static bool operator !=(Object a, Object b)
+		{
+			return !(a == b);
+		}
+
+		public override bool Equals(object other)
+		{
+			return ReferenceEquals(this, other);
+		}
+
+		public override int GetHashCode()
+		{
+			return base.GetHashCode();
+		}
+
 		/// <summary>At once, or after t seconds of scaled time. A destroyed object is left alone.</summary>
 		public static void Destroy(Object obj, float t = 0f)
 		{
@@ -72,6 +93,8 @@ namespace UnityEngine
 
 		public T GetComponent<T>()
 		{
+			if (destroyed)
+				throw new MissingReferenceException("The object of type GameObject has been destroyed but you are still trying to access it.");
 			return components.OfType<T>().FirstOrDefault();
 		}
 
@@ -88,6 +111,13 @@ namespace UnityEngine
 				received |= Engine.Call(script, methodName, value);
 			if (!received)
 				Debug.Log("SendMessage " + methodName + " has no receiver!");
+		}
+	}
+
+	public class MissingReferenceException : System.Exception
+	{
+		public MissingReferenceException(string message) : base(message)
+		{
 		}
 	}
 
