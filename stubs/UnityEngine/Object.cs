@@ -34,7 +34,7 @@ namespace UnityEngine
 		/// <summary>At once, or after t seconds of scaled time. A destroyed object is left alone.</summary>
 		public static void Destroy(Object obj, float t = 0f)
 		{
-			if (obj == null || obj.destroyed)
+			if (obj == null)
 				return;
 			if (t > 0f)
 			{
