@@ -9,7 +9,7 @@ public class obstacleMovement2 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        obs.velocity = new Vector2(obs.velocity.x, movingSpeed); ;
+        obs.velocity = new Vector2(obs.velocity.x, movingSpeed);
         // Once the obstacle is at or below y -6, MoveUp is switched on and MoveDown off, every
         // frame after that.
         if (obs.gameObject.transform.position.y <= -6)
